@@ -43,7 +43,7 @@ namespace AtomReaderRegistration.Tests
             foreach (string[] args in new[] { new string[0], new[] { "Foo" } })
             {
                 string shown = null;
-                Run(f => { shown = ((frmHelp)f).Controls.OfType<Label>().Single().Text; Click(f); }, args);
+                Run(f => { shown = f.Controls.OfType<Label>().Single().Text; Click(f); }, args);
                 Assert.StartsWith("AtomReaderRegistration.exe [About|", shown);
             }
         }
